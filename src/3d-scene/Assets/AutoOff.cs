@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class AutoOff : MonoBehaviour {
+    private Light light;
+    private float baseIntensity;
     private void Start() {
         // Set up the references. 
         light = GetComponent<Light>();

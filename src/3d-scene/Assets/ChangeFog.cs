@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class ChangeFog : MonoBehaviour {
+    public Color fogNoon, fogDawn, fogNight;
+    public float fogDistanceNoon, fogDistanceNight, fogDistanceDawn;
     public ChangeFog() {
         fogNoon = new Color(0.63f, 0.68f, 0.66f);
         fogDawn = new Color(0.6f, 0.56f, 0.34f);

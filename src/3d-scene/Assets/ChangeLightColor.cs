@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class ChangeLightColor : MonoBehaviour {
+    public Color colorNoon, colorDawn, colorNight;
+    private Light light;
     public ChangeLightColor() {
         colorNoon = new Color(1f, 1f, 1f);
         colorDawn = new Color(0.6f, 0.56f, 0.34f);

@@ -1,6 +1,11 @@
 using UnityEngine;
 
 public partial class HeroControl : MonoBehaviour {
+    public float speed, timeToDanceBase;
+    private float timeToDance;
+    private bool isDancing;
+    private CharacterController cController;
+    private Animator animator;
     public HeroControl() {
         speed = 2.0F;
         timeToDanceBase = 3F;

@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class LookAround : MonoBehaviour {
+    public float maxDist, mouseSensitivity;
+    private float mx, my;
     public LookAround() {
         mx = 0.0f;
         my = 0.0f;

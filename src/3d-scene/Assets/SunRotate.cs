@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class SunRotate : MonoBehaviour {
+    public float rotateSpeed;
     public SunRotate() {
         rotateSpeed = 1.0f;
     }
