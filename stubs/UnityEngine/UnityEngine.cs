@@ -1,6 +1,6 @@
 // A stand-in for the Unity engine: only the members that the scripts call.
 using System.Reflection;
-using N = System.Numerics;
+using System.Numerics;
 
 namespace UnityEngine;
 
@@ -94,17 +94,17 @@ public class ControllerColliderHit {
 public class Transform : Component {
     public Transform parent;
     public Vector3 localPosition, forward;
-    public N.Quaternion localRotation = N.Quaternion.Identity;
+    public Quaternion localRotation = Quaternion.Identity;
     public Vector3 position {
         get {
             if (parent == null) return localPosition;
-            var v = N.Vector3.Transform(new(localPosition.x, localPosition.y, localPosition.z), parent.localRotation);
+            var v = System.Numerics.Vector3.Transform(new(localPosition.x, localPosition.y, localPosition.z), parent.localRotation);
             return parent.position + new Vector3(v.X, v.Y, v.Z);
         }
     }
     public void Rotate(Vector3 eulers, Space relativeTo = Space.Self) {
         var d = MathF.PI / 180;
-        localRotation *= N.Quaternion.CreateFromYawPitchRoll(eulers.y * d, eulers.x * d, eulers.z * d);
+        localRotation *= Quaternion.CreateFromYawPitchRoll(eulers.y * d, eulers.x * d, eulers.z * d);
     }
 }
 
