@@ -9,7 +9,7 @@ public partial class HeroControl : MonoBehaviour {
     public HeroControl() {
         speed = 2.0F;
         timeToDanceBase = 3F;
-        timeToDance = 3F;
+        timeToDance = timeToDanceBase;
         isDancing = false;
     }
 
