@@ -27,7 +27,7 @@ public class Scene {
         Time.deltaTime = input[0];
         Time.time += input[0];
         string[] axes = ["Horizontal", "Vertical", "Mouse X", "Mouse Y"];
-        for (int i = 0; i < 4; i++) Input.axes[axes[i]] = input[i + 1];
+        for (int i = 0; i < axes.Length; i++) Input.axes[axes[i]] = input[i + 1];
         Input.keys.Clear();
         if (input[5] == 1) Input.keys.Add(KeyCode.LeftShift);
         foreach (var o in GameObject.scene) o.SendMessage("Update");
