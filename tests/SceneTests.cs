@@ -1,4 +1,4 @@
-// Each job, frame by frame through the example's Scene.
+// Each script, frame by frame through the example's Scene.
 using Xunit;
 
 public class SceneTests {
